@@ -33,7 +33,7 @@ public class CheckPointCollision : MonoBehaviour {
 
 		won = GameObject.Find ("Won");
 		text = GameObject.Find ("Won").GetComponent<Text> ();
-		text.text = string.Empty.ToString ();
+		text.text = string.Empty;
 
 		num = 1;
 		pos = GameObject.Find ("P" + num);
@@ -69,7 +69,7 @@ public class CheckPointCollision : MonoBehaviour {
 
 			backWinLose.SetActive (true);
 			loosePanel.SetActive (true);
-			text.text = "You Win!".ToString ();
+			text.text = "You Win!";
 
 
 			GetComponent<Renderer>().enabled = false;
