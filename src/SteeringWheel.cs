@@ -14,10 +14,7 @@ public class SteeringWheel : MonoBehaviour {
         // False when no active object has that name.
         if (steeringWheelGui)
         {
-            Vector3 n = new Vector3(steeringWheelGui.transform.eulerAngles.x,
-                                    steeringWheelGui.transform.eulerAngles.y,
-                                    steeringWheelGui.transform.eulerAngles.z);
-            transform.eulerAngles = n;
+            transform.eulerAngles = steeringWheelGui.transform.eulerAngles;
         }
         
     }
